@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Windows.Input;
 using CommandAttributeExp.Commands;
 

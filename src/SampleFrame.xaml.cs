@@ -32,7 +32,7 @@ namespace CommandAttributeExp
         }
 
         /// <summary>
-        /// Action strings must match both the CommandAction keys and the command's Text.
+        /// Action strings must match both the CommandAction keys and the command's Name.
         /// </summary>
         [Command("Save")]
         public void DoSaveAction()

@@ -1,7 +1,7 @@
 namespace CommandAttributeExp.Commands
 {
     /// <summary>
-    /// Values must equal the strings given to CommandAttribute and the RoutedUICommand Text.
+    /// Values must equal the strings given to CommandAttribute and the RoutedUICommand Name.
     /// </summary>
     public class CommandAction
     {

@@ -18,8 +18,8 @@ namespace CommandAttributeExp.Commands
             // Source must be a FrameworkElement with a non-null DataContext, otherwise a cast or
             // null exception is thrown.
             Type t = ((FrameworkElement)src).DataContext.GetType();
-            // Matching uses Text, not Name.
-            String action = ((RoutedUICommand)e.Command).Text;
+            // Matching uses Name, not the localized Text.
+            String action = ((RoutedUICommand)e.Command).Name;
 
             foreach (MethodInfo meth in t.GetMethods())
             {
@@ -64,7 +64,7 @@ namespace CommandAttributeExp.Commands
         {
             object src = e.Source;
             Type t = ((FrameworkElement)src).DataContext.GetType();
-            String action = ((RoutedUICommand)e.Command).Text;
+            String action = ((RoutedUICommand)e.Command).Name;
 
             foreach (MethodInfo meth in t.GetMethods())
             {

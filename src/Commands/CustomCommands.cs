@@ -7,7 +7,7 @@ namespace CommandAttributeExp.Commands
         #region Собственные стандартные команды
 
         /// <summary>
-        /// Text "Refresh" is what CommandsCollector matches, so it must equal
+        /// Name "Refresh" is what CommandsCollector matches, so it must equal
         /// CommandAction.Refresh. F5 works only inside a view holding this binding.
         /// </summary>
         private static readonly RoutedUICommand refresh = new RoutedUICommand("Refresh", "Refresh", typeof(CustomCommands), 
@@ -18,7 +18,7 @@ namespace CommandAttributeExp.Commands
         );
 
         /// <summary>
-        /// Insert raises NewDoc. Text must equal CommandAction.NewDoc.
+        /// Insert raises NewDoc. Name must equal CommandAction.NewDoc.
         /// </summary>
         private static readonly RoutedUICommand newDoc = new RoutedUICommand("NewDoc", "NewDoc", typeof(CustomCommands), 
             new InputGestureCollection()
@@ -28,7 +28,7 @@ namespace CommandAttributeExp.Commands
         );
 
         /// <summary>
-        /// Text must equal CommandAction.EditDoc for attribute matching to find handlers.
+        /// Name must equal CommandAction.EditDoc for attribute matching to find handlers.
         /// </summary>
         private static readonly RoutedUICommand editDoc = new RoutedUICommand("EditDoc", "EditDoc", typeof(CustomCommands), 
             new InputGestureCollection()
